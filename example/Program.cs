@@ -38,7 +38,8 @@ voice.Stop();
 s.parts["leg1"].GetComponent<Rigidbody2D>().velocity = new Vector2(60, 0);
 Engine.Frame();
 s.parts["leg1"].GetComponent<Rigidbody2D>().velocity = Vector2.zero;
-System.Console.WriteLine("6 BreakJoint: leg1 hinge enabled " + s.parts["leg1"].GetComponent<HingeJoint2D>().enabled + ", " + GameObject.Find("blood(Clone)").name + " at " + GameObject.Find("blood(Clone)").transform.position);
+GameObject blood = GameObject.Find("blood(Clone)");
+System.Console.WriteLine("6 BreakJoint: leg1 hinge enabled " + s.parts["leg1"].GetComponent<HingeJoint2D>().enabled + ", " + blood.name + " at " + blood.transform.position);
 voice.Stop();
 
 Input.mousePosition = new Vector3(120, 30, 0);
@@ -70,7 +71,8 @@ Engine.Frame();
 Input.SetMouseButton(false);
 System.Console.WriteLine("13 Restart: the loaded level is " + Application.loadedLevel + " \"" + Application.loadedLevelName + "\"");
 
-// The engine loads the reloaded level's objects again; the music object kept its place.
+// The engine loads the reloaded level's objects again; the first music object kept its place.
+GameObject music = s.music;
 s = new Scene();
 Engine.Frame();
 // A click on remove_btn, which the UICamera sees 3 units right and 5 up.
@@ -78,4 +80,4 @@ Input.mousePosition = new Vector3(300, 500, 0);
 Input.SetMouseButton(true);
 Engine.Frame();
 System.Console.WriteLine("12 Remove_ads: the loaded level is " + Application.loadedLevel + " \"" + Application.loadedLevelName + "\"");
-System.Console.WriteLine("11 Music: music in the scene " + (bool)GameObject.Find("music") + ", saves in the scene " + (bool)GameObject.Find("saves"));
+System.Console.WriteLine("11 Music: the first music object in the scene " + (bool)music + ", saves in the scene " + (bool)GameObject.Find("saves"));

@@ -8,6 +8,8 @@
 // - Contact: OnCollisionEnter2D on both bodies, each told of the other, when both are active and
 //   have an enabled 2D collider; both are given the same relative velocity.
 // - Reset: an empty scene, no input, no level loaded and the preferences of a new run.
+using System.Collections.Generic;
+
 namespace UnityEngine {
 	public static class Engine {
 		public static void Frame() {
@@ -16,7 +18,7 @@ namespace UnityEngine {
 				RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 				if (hit) hit.collider.gameObject.SendMessage("OnMouseDown");
 			}
-			System.Collections.Generic.List<MonoBehaviour> scripts = new System.Collections.Generic.List<MonoBehaviour>();
+			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 			foreach (GameObject g in GameObject.scene) {
 				foreach (Component c in g.components) {
 					MonoBehaviour m = c as MonoBehaviour;
