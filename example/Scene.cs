@@ -9,12 +9,10 @@ public class Scene {
 	public static readonly string[] partNames = { "head", "body", "arm1", "arm2", "leg1", "leg2", "leg3" };
 	public static readonly int[] coinValues = { 5, 10, 20, 50, 100, 200, 500 };
 	public readonly Dictionary<string, GameObject> parts = new Dictionary<string, GameObject>();
-	public readonly GameObject car, ground, rock, driver, blood, dragger, mainCamera, restart, removeButton, music;
+	public readonly GameObject car, ground, rock, driver, dragger, mainCamera, music;
 	public readonly Save_score saves;
-	public readonly Charector_chose chooser;
 	public readonly Coin coin;
 	public readonly Gasonlino gas;
-	public readonly Effects effects;
 	public readonly Drag drag;
 
 	public Scene() {
@@ -29,9 +27,9 @@ public class Scene {
 		// The ragdoll driver: seven parts in a row under one parent, every part but the body on a
 		// hinge that can tear.
 		driver = Make("driver", 0, 0);
-		chooser = Inspect(driver.AddComponent<Charector_chose>());
+		Charector_chose chooser = Inspect(driver.AddComponent<Charector_chose>());
 		chooser.saves = saves;
-		blood = Make("blood", 0, 10);
+		GameObject blood = Make("blood", 0, 10);
 		for (int i = 0; i < partNames.Length; i++) {
 			GameObject part = Make(partNames[i], i, 0);
 			part.transform.parent = driver.transform;
@@ -61,7 +59,7 @@ public class Scene {
 		gas = Inspect(can.AddComponent<Gasonlino>());
 		gas.saves = saves;
 
-		effects = Make("effects", 0, 2).AddComponent<Effects>();
+		Effects effects = Make("effects", 0, 2).AddComponent<Effects>();
 		effects.saves = saves;
 		for (int n = 1; n <= 20; n++) typeof(Effects).GetField("effect" + n).SetValue(effects, Make("effect" + n, 0, 2));
 
@@ -76,10 +74,10 @@ public class Scene {
 
 		// The coin-shop button is seen through its own camera, 50 units away on both axes.
 		Make("UICamera", 50, 50).AddComponent<Camera>();
-		removeButton = Make("remove_btn", 53, 55);
+		GameObject removeButton = Make("remove_btn", 53, 55);
 		removeButton.AddComponent<Collider>();
 		removeButton.AddComponent<Remove_ads>();
-		restart = Make("restart", 0, 5);
+		GameObject restart = Make("restart", 0, 5);
 		restart.AddComponent<Collider2D>();
 		restart.AddComponent<Restart>();
 

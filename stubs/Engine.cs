@@ -37,14 +37,9 @@ namespace UnityEngine {
 		}
 
 		public static void Contact(GameObject a, GameObject b, Vector2 relativeVelocity) {
-			if (!Touching(a) || !Touching(b)) return;
+			if (Physics2D.Enabled<Collider2D>(a) == null || Physics2D.Enabled<Collider2D>(b) == null) return;
 			a.SendMessage("OnCollisionEnter2D", Hit(b, relativeVelocity));
 			b.SendMessage("OnCollisionEnter2D", Hit(a, relativeVelocity));
-		}
-
-		static bool Touching(GameObject g) {
-			Collider2D c = g.GetComponent<Collider2D>();
-			return g.activeSelf && c != null && c.enabled;
 		}
 
 		static Collision2D Hit(GameObject other, Vector2 relativeVelocity) {

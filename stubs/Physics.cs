@@ -73,11 +73,17 @@ namespace UnityEngine {
 
 		internal static T Under<T>(Vector2 point) where T : Behaviour {
 			foreach (GameObject g in GameObject.scene) {
-				T c = g.GetComponent<T>();
+				T c = Enabled<T>(g);
 				Vector3 at = g.transform.position;
-				if (g.activeSelf && c != null && c.enabled && Math.Abs(point.x - at.x) <= 0.5f && Math.Abs(point.y - at.y) <= 0.5f) return c;
+				if (c != null && Math.Abs(point.x - at.x) <= 0.5f && Math.Abs(point.y - at.y) <= 0.5f) return c;
 			}
 			return null;
+		}
+
+		// The component of an active object, when it is there and enabled.
+		internal static T Enabled<T>(GameObject g) where T : Behaviour {
+			T c = g.GetComponent<T>();
+			return g.activeSelf && c != null && c.enabled ? c : null;
 		}
 	}
 
