@@ -48,14 +48,12 @@ public class Scene {
 
 		GameObject coinObject = Make("coin", 20, 0);
 		coinObject.AddComponent<Collider2D>();
-		coinObject.AddComponent<AudioSource>();
 		coin = Inspect(coinObject.AddComponent<Coin>());
 		coin.saves = saves;
 		foreach (int value in coinValues) typeof(Coin).GetField("coin" + value).SetValue(coin, Make("coin" + value, 20, 0));
 
 		GameObject can = Make("gas", 22, 0);
 		can.AddComponent<Collider2D>();
-		can.AddComponent<AudioSource>();
 		gas = Inspect(can.AddComponent<Gasonlino>());
 		gas.saves = saves;
 

@@ -17,7 +17,7 @@ public class BreakJoint : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Squared speed is compared, so 3000 means about 54.8 units per second.
-		if (rb.velocity.sqrMagnitude > velocityForBrake || rb.angularVelocity > angularVelocityForBrake) {
+		if (joint.enabled && (rb.velocity.sqrMagnitude > velocityForBrake || Mathf.Abs(rb.angularVelocity) > angularVelocityForBrake)) {
 			joint.enabled = false;
 			
 			GameObject g = Instantiate(blood, transform.TransformPoint(GetComponent<HingeJoint2D>().anchor), Quaternion.identity) as GameObject;

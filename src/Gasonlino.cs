@@ -17,8 +17,7 @@ public class Gasonlino : MonoBehaviour
 	{
 		if(launched)
 		{
-			// Hiding waits one frame after the pickup so the sound can start from an active
-			// object.
+			// Hiding waits one frame after the pickup; the sound plays on an object of its own.
 			launched = false;
 			this.gameObject.SetActive(false);
 		}
@@ -33,8 +32,7 @@ public class Gasonlino : MonoBehaviour
 			// Turning the collider off stops a second contact from refilling again before the can
 			// is hidden.
 			transform.collider2D.enabled = false;
-			audio.clip = gas_s;
-			audio.Play();
+			AudioSource.PlayClipAtPoint(gas_s, transform.position);
 			launched = true;
 			// Refills to 100, whatever fuel is left.
 			saves.fuel_count = 100;

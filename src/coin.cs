@@ -88,8 +88,7 @@ public class Coin : MonoBehaviour {
 		// With the collider off, each coin pays only once.
 		collider2D.enabled = false;
 		launched = true;
-		audio.clip = coin_s;
-		audio.Play();
+		AudioSource.PlayClipAtPoint(coin_s, transform.position);
 			
 		// The amount matches the object shown in Start, e.g. rand 3 adds 20.
 		if(rand==1)	

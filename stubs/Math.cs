@@ -1,10 +1,17 @@
 // Stand-in for the vector types of the Unity engine's scripting API (Unity 4's shape), written from
 // the calls in src/: fields that hold values, with Vector2 and Vector3 converting implicitly both
 // ways (z is dropped or 0), sqrMagnitude and zero. Quaternion holds no rotation: Transform points
-// use position alone.
+// use position alone. Mathf holds Abs.
+using System;
 using System.Globalization;
 
 namespace UnityEngine {
+	public static class Mathf {
+		public static float Abs(float f) {
+			return Math.Abs(f);
+		}
+	}
+
 	public struct Vector2 {
 		public float x, y;
 

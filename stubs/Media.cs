@@ -6,7 +6,9 @@
 //   (x / 100, y / 100) away from the camera's position, at z = 0; ScreenPointToRay starts there at
 //   the camera's z and runs along z.
 // - AudioSource.Play() plays its clip: isPlaying turns true and a line names the clip. There is no
-//   clock, so a clip plays until Stop (for the start) ends it.
+//   clock, so a clip plays until Stop (for the start) ends it, or its object is deactivated.
+// - PlayClipAtPoint plays the clip on a new object "One shot audio" at the point, which stays in the
+//   scene, for there is no clock to end the clip.
 // - Sprites, textures and clips are blank placeholders that hold a name.
 using System;
 
@@ -40,6 +42,14 @@ namespace UnityEngine {
 		public void Play() {
 			isPlaying = true;
 			Console.WriteLine("Playing " + (clip ? clip.name : "no clip"));
+		}
+
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) {
+			GameObject g = new GameObject("One shot audio");
+			g.transform.position = position;
+			AudioSource source = g.AddComponent<AudioSource>();
+			source.clip = clip;
+			source.Play();
 		}
 
 		// For the start: the clip ends.

@@ -6,6 +6,7 @@
 // - Instantiate copies an object at a position, named "<name>(Clone)"; Destroy takes it out of the
 //   scene, and a delayed Destroy leaves the object where it is, for there is no clock.
 // - An Object tests false when null or destroyed; a component is destroyed with its object.
+// - Deactivating an object stops the clip its AudioSource plays.
 // - Awake is called, by name, when a component is added to an active object; Unity calls private
 //   methods, so this is reflection, as SendMessage is.
 // - The shortcut properties (camera, audio, collider2D, rigidbody2D) are GetComponent of their type.
@@ -68,6 +69,8 @@ namespace UnityEngine {
 
 		public void SetActive(bool value) {
 			active = value;
+			AudioSource source = GetComponent<AudioSource>();
+			if (!value && source) source.Stop();
 		}
 
 		public static GameObject Find(string name) {

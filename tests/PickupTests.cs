@@ -6,6 +6,13 @@ using Xunit;
 public class PickupTests : Level {
 	static readonly Vector2 touch = new Vector2(4, 0);
 
+	// The pickup sound plays on an object of its own, so hiding the pickup does not cut it.
+	static void AssertSoundStillPlays(string clip) {
+		AudioSource sound = GameObject.Find("One shot audio").GetComponent<AudioSource>();
+		Assert.True(sound.isPlaying);
+		Assert.Equal(clip, sound.clip.name);
+	}
+
 	[Fact]
 	public void EachPickShowsItsValueAndThePlayersTouchPaysItOnce() {
 		HashSet<int> picks = new HashSet<int>();
@@ -18,10 +25,9 @@ public class PickupTests : Level {
 			Engine.Contact(s.car, s.coin.gameObject, touch);
 			Engine.Contact(s.car, s.coin.gameObject, touch);
 			Assert.Equal(7 + value, s.saves.money);
-			Assert.True(s.coin.audio.isPlaying);
-			Assert.Equal("coin_s", s.coin.audio.clip.name);
 			Engine.Frame();
 			Assert.False(s.coin.gameObject.activeSelf);
+			AssertSoundStillPlays("coin_s");
 			picks.Add(s.coin.rand);
 		}
 		Assert.Equal(7, picks.Count);
@@ -33,13 +39,12 @@ public class PickupTests : Level {
 		s.saves.fuel_count = 35;
 		Engine.Contact(s.car, s.gas.gameObject, touch);
 		Assert.Equal(100, s.saves.fuel_count);
-		Assert.True(s.gas.audio.isPlaying);
-		Assert.Equal("gas_s", s.gas.audio.clip.name);
 		s.saves.fuel_count = 50;
 		Engine.Contact(s.car, s.gas.gameObject, touch);
 		Assert.Equal(50, s.saves.fuel_count);
 		Engine.Frame();
 		Assert.False(s.gas.gameObject.activeSelf);
+		AssertSoundStillPlays("gas_s");
 	}
 
 	[Theory]
@@ -57,7 +62,7 @@ public class PickupTests : Level {
 		Engine.Frame();
 		Assert.Equal(7, s.saves.money);
 		Assert.Equal(35, s.saves.fuel_count);
-		Assert.False(item.GetComponent<AudioSource>().isPlaying);
+		Assert.Null(GameObject.Find("One shot audio"));
 		Assert.True(item.activeSelf);
 	}
 

@@ -43,6 +43,10 @@ public class RagdollTests : Level {
 		Assert.Equal(torn, (bool)blood);
 		if (torn) Near(new Vector3(4, 0.5f, 0), blood.transform.position);
 		Assert.Equal(torn, Voice().isPlaying);
+		// A limb still past the limit on the next frame is torn already: no second blood.
+		if (torn) Object.Destroy(blood);
+		Engine.Frame();
+		Assert.False(GameObject.Find("blood(Clone)"));
 	}
 
 	[Theory]
